@@ -23,7 +23,7 @@ namespace M1Helper
 		public string Encrypt(string str)
 		{
 			DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-			byte[] key = ASCIIEncoding.Unicode.GetBytes(encryptKey);//用Unicode编码获取字符串的字节数组
+			byte[] key = ASCIIEncoding.ASCII.GetBytes(encryptKey);//用ASCII编码获取字符串的字节数组
 			byte[] data = ASCIIEncoding.Unicode.GetBytes(str);
 			MemoryStream MStream = new MemoryStream();
 			//定义将数据流链接到加密转换的流
@@ -44,7 +44,7 @@ namespace M1Helper
 		{
 			byte[] data = Convert.FromBase64String(str);
 			DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-			byte[] key = ASCIIEncoding.Unicode.GetBytes(encryptKey);
+			byte[] key = ASCIIEncoding.ASCII.GetBytes(encryptKey);
 			MemoryStream MStream = new MemoryStream();
 			CryptoStream CStream = new CryptoStream(MStream,
 				des.CreateDecryptor(key,key), CryptoStreamMode.Write);
