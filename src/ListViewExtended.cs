@@ -70,6 +70,7 @@ namespace M1Helper
 					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, idx, unmanagedMemor);
 					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, idx, unmanagedMemor);
 				}
+				Marshal.FreeHGlobal(unmanagedMemor);
 				lstvwgrp.ListView.Refresh();
 			}
 		}

@@ -30,6 +30,7 @@ namespace M1Helper
 					registData = rk.GetValue(name).ToString();
 				else
 					registData = "";
+				rk.Close();
 			}
 			return registData;
 		}
@@ -46,6 +47,7 @@ namespace M1Helper
 		{
 			RegistryKey rk = root.CreateSubKey(subkey);
 			rk.SetValue(name, value);
+			rk.Close();
 		} 
 
 		/// <summary>
@@ -93,10 +95,12 @@ namespace M1Helper
 				if (item == keyName)
 				{
 					software.DeleteValue(item);
+					software.Close();
 					return true;
 				}
 			}
-			return true;
+			software.Close();
+			return false;
 		}
 
 		/// <summary>
@@ -112,7 +116,7 @@ namespace M1Helper
 			if (regFileType != null)
 			{
 				// .eee already exists
-				root.DeleteSubKey(p_FileTypeName, true);
+				root.DeleteSubKeyTree(p_FileTypeName);
 
 			}
 			root.CreateSubKey(p_FileTypeName);
@@ -149,10 +153,10 @@ namespace M1Helper
 			if (regFileType != null)
 			{
 				// .eee already exists
-				root.DeleteSubKey(p_FileTypeName, true);
+				root.DeleteSubKeyTree(p_FileTypeName);
 
 			}
-			if (regFileType != null) root.DeleteSubKeyTree("eee");
+			if (regFileType != null) root.DeleteSubKeyTree("eee", false);
 			root.Close();
 			if (regFileType != null) regFileType.Close();
 		}

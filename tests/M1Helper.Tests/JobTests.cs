@@ -114,9 +114,11 @@ namespace M1Helper.Tests
 			using (FrmMain form = new FrmMain())
 			{
 				form.Show();
+				Registry.ClassesRoot.CreateSubKey(@".eee\OpenWithProgids").Close();
 				Click(form, "btnAssociate");
 				Assert.Equal("eee", Registry.ClassesRoot.OpenSubKey(".eee").GetValue(""));
 				Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"", Registry.ClassesRoot.OpenSubKey(@"eee\shell\open\command").GetValue(""));
+				Registry.ClassesRoot.CreateSubKey(@".eee\OpenWithProgids").Close();
 				Click(form, "btnRemove");
 				Assert.Null(Registry.ClassesRoot.OpenSubKey(".eee"));
 				Assert.Null(Registry.ClassesRoot.OpenSubKey("eee"));
