@@ -54,23 +54,23 @@ namespace M1Helper
 				grp.State = state;
 				grp.Mask = ListViewGroupMask.State;
 
-				IntPtr unmanagedMemor = Marshal.AllocHGlobal(grp.CbSize);
-				Marshal.StructureToPtr(grp, unmanagedMemor, false);
+				IntPtr unmanagedMemory = Marshal.AllocHGlobal(grp.CbSize);
+				Marshal.StructureToPtr(grp, unmanagedMemory, false);
 
 				
 				if (grpID.HasValue)
 				{
 					grp.IGroupId = grpID.Value;
-					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, grpID.Value, unmanagedMemor);
-					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, grpID.Value, unmanagedMemor);
+					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, grpID.Value, unmanagedMemory);
+					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, grpID.Value, unmanagedMemory);
 				}
 				else
 				{
 					grp.IGroupId = idx;
-					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, idx, unmanagedMemor);
-					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, idx, unmanagedMemor);
+					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, idx, unmanagedMemory);
+					SendMessage(lstvwgrp.ListView.Handle, (int)ListViewMessages.SetGroupInfo, idx, unmanagedMemory);
 				}
-				Marshal.FreeHGlobal(unmanagedMemor);
+				Marshal.FreeHGlobal(unmanagedMemory);
 				lstvwgrp.ListView.Refresh();
 			}
 		}
