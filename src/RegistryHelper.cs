@@ -53,14 +53,14 @@ namespace M1Helper
 		/// <summary>
 		/// 判断指定的注册表项是否存在
 		/// </summary>
-		/// <param name="hkml">注册表根节点</param>
+		/// <param name="root">注册表根节点</param>
 		/// <param name="subkey">子项名</param>
 		/// <param name="keyName">要判断的项名</param>
 		/// <returns></returns>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool RegeditKeyExist(RegistryKey hkml, string subkey, string keyName)
+		public bool RegeditKeyExist(RegistryKey root, string subkey, string keyName)
 		{
-			RegistryKey software = hkml.OpenSubKey(subkey, true);
+			RegistryKey software = root.OpenSubKey(subkey, true);
 			if (software == null)
 				return false;
 			string[] keyNames = software.GetValueNames();
@@ -68,24 +68,24 @@ namespace M1Helper
 			{
 				if (item == keyName)
 				{
-					hkml.Close();
+					root.Close();
 					return true;
 				}
 			}
-			hkml.Close();
+			root.Close();
 			return false;
 		}
 
 		/// <summary>
 		/// 删除指定注册表项
 		/// </summary>
-		/// <param name="hkml">注册表根节点</param>
+		/// <param name="root">注册表根节点</param>
 		/// <param name="subkey">子项名称</param>
 		/// <param name="keyName">要删除的项名称</param>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool DeleteRegist(RegistryKey hkml, string subkey, string keyName)
+		public bool DeleteRegist(RegistryKey root, string subkey, string keyName)
 		{
-			RegistryKey software = hkml.OpenSubKey(subkey, true);
+			RegistryKey software = root.OpenSubKey(subkey, true);
 			if (software == null)
 				return false;
 
