@@ -23,8 +23,8 @@ namespace M1Helper
 		public string Encrypt(string str)
 		{
 			DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-			byte[] key = ASCIIEncoding.ASCII.GetBytes(encryptKey);//用ASCII编码获取字符串的字节数组
-			byte[] data = ASCIIEncoding.Unicode.GetBytes(str);
+			byte[] key = Encoding.ASCII.GetBytes(encryptKey);//用ASCII编码获取字符串的字节数组
+			byte[] data = Encoding.Unicode.GetBytes(str);
 			MemoryStream MStream = new MemoryStream();
 			//定义将数据流链接到加密转换的流
 			CryptoStream CStream = new CryptoStream(MStream,
@@ -44,7 +44,7 @@ namespace M1Helper
 		{
 			byte[] data = Convert.FromBase64String(str);
 			DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-			byte[] key = ASCIIEncoding.ASCII.GetBytes(encryptKey);
+			byte[] key = Encoding.ASCII.GetBytes(encryptKey);
 			MemoryStream MStream = new MemoryStream();
 			CryptoStream CStream = new CryptoStream(MStream,
 				des.CreateDecryptor(key,key), CryptoStreamMode.Write);
